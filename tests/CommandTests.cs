@@ -91,5 +91,18 @@ namespace cyratro.Tests
             Assert.Equal(new[] { Command.colorCon + "desc: text, (copied to clipboard)" + Command.colorEnd }, type("/clip text"));
             Assert.Equal("text", GUIUtility.systemCopyBuffer);
         }
+
+        [Fact]
+        public void genericParseTriesOnlyTheCommandsItIsHanded()
+        {
+            int outside = 0, inside = 0;
+            new Command(args => outside++, 0, 0, "outside");
+            Command[] handed = { new Command(args => inside++, 0, 0, "inside") };
+
+            Assert.False(Patches.Parse.genericParse(handed, new[] { "outside" }));
+            Assert.True(Patches.Parse.genericParse(handed, new[] { "inside" }));
+            Assert.Equal(0, outside);
+            Assert.Equal(1, inside);
+        }
     }
 }

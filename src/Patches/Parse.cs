@@ -25,7 +25,7 @@ namespace cyratro.Patches
 
         public static bool genericParse(Command[] commands, string[] args)
         {
-            foreach (Command c in Command.commands)
+            foreach (Command c in commands)
             {
                 foreach (string alias in c.aliases)
                 {
