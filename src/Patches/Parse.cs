@@ -19,8 +19,7 @@ namespace cyratro.Patches
             string[] args = message.Substring(1).Split(' ');
             // A Harmony prefix that returns false skips the game's ChatCommand, so the game only
             // sees messages no registered command took.
-            bool fromGame = !genericParse(Command.commands.ToArray(), args);
-            return fromGame;
+            return !genericParse(Command.commands.ToArray(), args);
         }
 
         public static bool genericParse(Command[] commands, string[] args)
