@@ -29,7 +29,7 @@ namespace cyratro
             harmony = new Harmony(GUID);
             assembly = Assembly.GetExecutingAssembly();
             // The mod folder is taken as the directory that holds this plugin's dll.
-            modFolder = Path.GetDirectoryName(assembly.Location); // Mod folder is in the same directory as the main dll
+            modFolder = Path.GetDirectoryName(assembly.Location);
         }
 
         public void Start()
